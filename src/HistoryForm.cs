@@ -16,10 +16,10 @@ namespace TaskTracker
 		{
 			InitializeComponent();
 			_onClosed = onClosed;
-			// The range opens on the last seven days, today included.
+			// The range opens on the last seven days, today included; each change of a date draws
+			// the view.
 			dateTimePickerTo.Value = DateTime.Today;
 			dateTimePickerFrom.Value = DateTime.Today.AddDays(-6);
-			UpdateView();
 		}
 
 		/// <summary>
