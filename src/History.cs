@@ -36,11 +36,11 @@ namespace TaskTracker
             }
         }
 
-        public void ReplaceTodaysTasks(List<DayTask> todays)
+        public void ReplaceTodaysTasks(List<DayTask> todays, DateTime day)
         {
-            // Only the date part is compared, so every task dated today is removed before the new
-            // list is added.
-            Tasks.RemoveAll(x => x.Date.Date == DateTime.Today);
+            // Only the date part is compared, so every task dated that day is removed before the
+            // new list is added.
+            Tasks.RemoveAll(x => x.Date.Date == day.Date);
             Tasks.AddRange(todays);
         }
 

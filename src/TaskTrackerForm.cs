@@ -73,9 +73,11 @@ namespace TaskTracker
 			if (DateTime.Now.Hour == 0)
 			{
 				// A reset leaves one row, so the row-count check stops it repeating on every tick
-				// of the 00:00 minute.
+				// of the 00:00 minute. The rows hold yesterday's time, so they are saved under
+				// yesterday before they are cleared.
 				if (DateTime.Now.Minute == 0 && TaskRows.Count > 1)
 				{
+					SaveFile(DateTime.Today.AddDays(-1));
 					ResetAll();
 				}
 			}
@@ -106,18 +108,19 @@ namespace TaskTracker
 			SaveFile();
 		}
 
-		internal void SaveFile()
+		internal void SaveFile(DateTime? day = null)
 		{
+			var date = day ?? DateTime.Today;
 			var newTasks = new System.Collections.Generic.List<DayTask>();
 			foreach (var row in TaskRows)
 			{
 				if (!string.IsNullOrEmpty(row._textboxDescription.Text))
 				{
-					newTasks.Add(new DayTask(row._textboxDescription.Text, row._span));
+					newTasks.Add(new DayTask(row._textboxDescription.Text, row._span) { Date = date });
 				}
 			}
 			History.Instance.OnTopState = checkOnTop.CheckState;
-			History.Instance.ReplaceTodaysTasks(newTasks);
+			History.Instance.ReplaceTodaysTasks(newTasks, date);
 			History.Instance.SaveForApplication();
 		}
 

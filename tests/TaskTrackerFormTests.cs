@@ -132,11 +132,14 @@ namespace TaskTracker.Tests
 		}
 
 		[Fact]
-		public void MidnightResetLeavesOneBlankRow()
+		public void MidnightSavesTheRowsUnderYesterdayAndLeavesOneBlankRow()
 		{
-			Save(Line(0, "Write", "00:30:00"), Line(0, "Read", "00:10:00"), SettingsChecked);
+			Save(Line(1, "Old", "00:05:00"), Line(0, "Write", "00:30:00"), Line(0, "Read", "00:10:00"), SettingsChecked);
 			var form = Start();
+			Call(form, "SaveFile", DateTime.Today.AddDays(-1));
 			Call(form, "ResetAll");
+
+			Assert.Equal(new[] { Line(0, "Write", "00:30:00"), Line(0, "Read", "00:10:00"), Line(1, "Write", "00:30:00"), Line(1, "Read", "00:10:00"), SettingsChecked }, File.ReadAllLines(SaveFile));
 
 			Assert.Equal("", Find<TextBox>(form, "description_0").Text);
 			Assert.Empty(form.Controls.Find("description_1", true));
