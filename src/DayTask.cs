@@ -31,11 +31,11 @@ namespace TaskTracker
 		public static DayTask FromCsvLine(string line)
 		{
 			var parts = line.Split(',');
-			DayTask roe = new DayTask();
-			roe.Date = DateTime.Parse(parts[0]);
-			roe.Description = parts[1];
-			roe.Span = TimeSpan.Parse(parts[2]);
-			return roe;
+			DayTask task = new DayTask();
+			task.Date = DateTime.Parse(parts[0]);
+			task.Description = parts[1];
+			task.Span = TimeSpan.Parse(parts[2]);
+			return task;
 		}
 	}
 }
