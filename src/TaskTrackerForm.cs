@@ -28,10 +28,10 @@ namespace TaskTracker
 		/// </summary>
 		void UpdateHeight()
 		{
-			if (TaskRows.Count <= 2)
+			if (TaskRows.Count <= FormRowsExtendHeight)
 				this.Height = FormMinHeight;
 			else
-				this.Height = FormMinHeight + RowSpacing * (TaskRows.Count - 2);
+				this.Height = FormMinHeight + RowSpacing * (TaskRows.Count - FormRowsExtendHeight);
 
 			// The bottom group follows the new height, kept 75 px above the bottom edge.
 			groupBottom.Location = new Point(-1, this.Height - 75);
