@@ -181,10 +181,9 @@ namespace TaskTracker
 				_span = TimeSpan.Zero;
 
 				// locations
-				int rowSpacing = RowSpacing;
 				// Row n sits 30 * (n + 1) below Pause; the radio button is set 5 px lower to line
 				// up with the text boxes.
-				int rowY = parentForm.radioButtonPause.Location.Y + rowSpacing;
+				int rowY = parentForm.radioButtonPause.Location.Y + RowSpacing;
 				int radioX = parentForm.radioButtonPause.Location.X;
 				int counterX = parentForm.labelTotal.Location.X;
 				int descX = radioX + 24;
@@ -195,7 +194,7 @@ namespace TaskTracker
 				parentForm.Controls.Add(_radioSelection);
 				_radioSelection.AutoSize = true;
 				_radioSelection.Font = f;
-				_radioSelection.Location = new Point(radioX, rowY + 5 + rowSpacing * index);
+				_radioSelection.Location = new Point(radioX, rowY + 5 + RowSpacing * index);
 				_radioSelection.Name = "selection_" + index;
 				_radioSelection.Size = new Size(14, 13);
 				_radioSelection.UseVisualStyleBackColor = true;
@@ -204,7 +203,7 @@ namespace TaskTracker
 				_textboxDescription = new TextBox();
 				parentForm.Controls.Add(_textboxDescription);
 				_textboxDescription.Font = f;
-				_textboxDescription.Location = new Point(descX, rowY + rowSpacing * index);
+				_textboxDescription.Location = new Point(descX, rowY + RowSpacing * index);
 				_textboxDescription.Name = "description_" + index;
 				_textboxDescription.Size = new Size(1 + counterX - descX, 25);
 				// Row n takes tab stops 1+2n and 2+2n, and the bottom buttons follow; e.g. row 2
@@ -217,7 +216,7 @@ namespace TaskTracker
 				_textboxCounter = new TextBox();
 				parentForm.Controls.Add(_textboxCounter);
 				_textboxCounter.Font = f;
-				_textboxCounter.Location = new Point(counterX, rowY + rowSpacing * index);
+				_textboxCounter.Location = new Point(counterX, rowY + RowSpacing * index);
 				_textboxCounter.Name = "counter_" + index;
 				_textboxCounter.Size = new Size(80, 25);
 				_textboxCounter.TabIndex = 2 + 2 * index;
