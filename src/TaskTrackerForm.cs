@@ -239,7 +239,7 @@ namespace TaskTracker
 			{
 				// if description is non-empty and this is the last then ADD
 				if (
-					e.KeyCode != Keys.Return &&
+					e.KeyCode != Keys.Enter &&
 					e.KeyCode != Keys.Return &&
 					e.KeyCode != Keys.Escape &&
 					!string.IsNullOrEmpty((sender as TextBox).Text) &&
@@ -257,7 +257,7 @@ namespace TaskTracker
 
 			private void Description_OnKeyDown( object sender, KeyEventArgs e)
 			{
-				if (e.KeyCode == Keys.Return || e.KeyCode == Keys.Return)
+				if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Return)
 				{
 					_parentForm.FocusNext();
 				}
@@ -265,7 +265,7 @@ namespace TaskTracker
 
 			private void Counter_OnKeyDown(object sender, KeyEventArgs e)
 			{
-				if (e.KeyCode == Keys.Return || e.KeyCode == Keys.Return)
+				if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Return)
 				{
 					_parentForm.FocusNext();
 				}
