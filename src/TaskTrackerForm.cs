@@ -363,18 +363,18 @@ namespace TaskTracker
 					if (t.Length > 2)
 						accepted &= int.TryParse(t[2], out s);
 				}
-				var span2 = TimeSpan.FromHours(h) + TimeSpan.FromMinutes(m) + TimeSpan.FromSeconds(s);
-				var span1 = _span;
+				var typed = TimeSpan.FromHours(h) + TimeSpan.FromMinutes(m) + TimeSpan.FromSeconds(s);
+				var newSpan = _span;
 				if (sign > 0)
-					span1 += span2;
+					newSpan += typed;
 				else if (sign < 0)
-					span1 -= span2;
+					newSpan -= typed;
 				else
-					span1 = span2;
+					newSpan = typed;
 				// Unparsable, negative or 24-hour-or-longer results keep the previous span; the
 				// text is then redrawn either way.
-				if (accepted && span1.TotalHours < 24 && span1.TotalSeconds >= 0)
-					_span = span1;
+				if (accepted && newSpan.TotalHours < 24 && newSpan.TotalSeconds >= 0)
+					_span = newSpan;
 
 				UpdateCounterText();
 				ChangeFocusTimer.Stop();
