@@ -379,7 +379,7 @@ namespace TaskTracker
 				UpdateCounterText();
 				ChangeFocusTimer.Stop();
 				// Clearing the tag cancels a pending focus move.
-				ChangeFocusTimer.Tag = default(int?);
+				ChangeFocusTimer.Tag = null;
 			}
 		}
 
