@@ -159,7 +159,7 @@ namespace TaskTracker
 			this.Name = "TaskTrackerForm";
 			this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;
 			this.Text = "Task Tracker";
-			this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Form1_FormClosed);
+			this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.TaskTrackerForm_FormClosed);
 			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TaskTrackerForm_KeyDown);
 			this.groupBottom.ResumeLayout(false);
 			this.groupBottom.PerformLayout();

@@ -100,7 +100,7 @@ namespace TaskTracker
 			labelTotal.Text = TimeSpan.FromMilliseconds(TaskRows.Sum(x => x._span.TotalMilliseconds)).ToString();
 		}
 
-		private void Form1_FormClosed(object sender, FormClosedEventArgs e)
+		private void TaskTrackerForm_FormClosed(object sender, FormClosedEventArgs e)
 		{
 			// Moving focus off a counter being edited raises its Leave, so the typed value is
 			// parsed before saving.
