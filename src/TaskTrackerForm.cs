@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -12,7 +13,7 @@ namespace TaskTracker
 		private const int FormMinHeight = 180;
 		private const int FormRowsExtendHeight = 2;
 
-		private System.Collections.Generic.List<TaskRow> TaskRows { get; set; }
+		private List<TaskRow> TaskRows { get; set; }
 
 		public TaskTrackerForm()
 		{
@@ -50,7 +51,7 @@ namespace TaskTracker
 					this.Controls.Remove(x._textboxDescription);
 				}
 			}
-			TaskRows = new System.Collections.Generic.List<TaskRow>()
+			TaskRows = new List<TaskRow>()
 			{
 				new TaskRow(this, 0)
 			};
@@ -111,7 +112,7 @@ namespace TaskTracker
 		internal void SaveFile(DateTime? day = null)
 		{
 			var date = day ?? DateTime.Today;
-			var newTasks = new System.Collections.Generic.List<DayTask>();
+			var newTasks = new List<DayTask>();
 			foreach (var row in TaskRows)
 			{
 				if (!string.IsNullOrEmpty(row._textboxDescription.Text))
