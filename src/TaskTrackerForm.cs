@@ -323,10 +323,10 @@ namespace TaskTracker
 			private void UpdateCounterText()
 			{
 				// Drops the fraction, e.g. 01:30:00.5000000 shows 01:30:00.
-				var t = _span.ToString().Split('.');
-				if (t != null && t.Length >= 1)
+				var parts = _span.ToString().Split('.');
+				if (parts != null && parts.Length >= 1)
 				{
-					_textboxCounter.Text = t[0];
+					_textboxCounter.Text = parts[0];
 				}
 			}
 
@@ -351,18 +351,18 @@ namespace TaskTracker
 					text = text.Substring(1);
 				}
 
-				var t = text.Split(':');
+				var parts = text.Split(':');
 				bool accepted = true;
-				if (t.Length == 1)
+				if (parts.Length == 1)
 				{
-					accepted &= int.TryParse(t[0], out m);
+					accepted &= int.TryParse(parts[0], out m);
 				}
 				else
 				{
-					accepted &= int.TryParse(t[0], out h);
-					accepted &= int.TryParse(t[1], out m);
-					if (t.Length > 2)
-						accepted &= int.TryParse(t[2], out s);
+					accepted &= int.TryParse(parts[0], out h);
+					accepted &= int.TryParse(parts[1], out m);
+					if (parts.Length > 2)
+						accepted &= int.TryParse(parts[2], out s);
 				}
 				var typed = TimeSpan.FromHours(h) + TimeSpan.FromMinutes(m) + TimeSpan.FromSeconds(s);
 				var newSpan = _span;
