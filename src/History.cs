@@ -36,12 +36,12 @@ namespace TaskTracker
             }
         }
 
-        public void ReplaceTodaysTasks(List<DayTask> todays, DateTime day)
+        public void ReplaceTasksOfDay(List<DayTask> tasks, DateTime day)
         {
             // Only the date part is compared, so every task dated that day is removed before the
             // new list is added.
             Tasks.RemoveAll(x => x.Date.Date == day.Date);
-            Tasks.AddRange(todays);
+            Tasks.AddRange(tasks);
         }
 
         public void Load()

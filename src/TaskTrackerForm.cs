@@ -121,7 +121,7 @@ namespace TaskTracker
 				}
 			}
 			History.Instance.OnTopState = checkOnTop.CheckState;
-			History.Instance.ReplaceTodaysTasks(newTasks, date);
+			History.Instance.ReplaceTasksOfDay(newTasks, date);
 			History.Instance.SaveForApplication();
 		}
 

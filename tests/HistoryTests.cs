@@ -26,7 +26,7 @@ namespace TaskTracker.Tests
 			History.Instance.Load();
 			Assert.Equal(CheckState.Indeterminate, History.Instance.OnTopState);
 
-			History.Instance.ReplaceTodaysTasks(new List<DayTask> { new DayTask("Today", TimeSpan.FromMinutes(5)) }, DateTime.Today);
+			History.Instance.ReplaceTasksOfDay(new List<DayTask> { new DayTask("Today", TimeSpan.FromMinutes(5)) }, DateTime.Today);
 			History.Instance.OnTopState = CheckState.Unchecked;
 			History.Instance.SaveForApplication();
 
